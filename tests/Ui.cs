@@ -1,0 +1,73 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// One UI thread with a message loop for all tests, as a WinForms program has.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly Control marshal;
+
+        static Ui()
+        {
+            var ready = new ManualResetEvent(false);
+            Control c = null;
+            var thread = new Thread(() =>
+            {
+                c = new Control();
+                c.CreateControl();
+                IntPtr h = c.Handle;
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            marshal = c;
+        }
+
+        public static T Call<T>(Func<T> f) { return (T)marshal.Invoke(f); }
+
+        public static void Do(Action a) { marshal.Invoke(a); }
+
+        /// <summary>Runs a without waiting, for actions that open a modal dialog.</summary>
+        public static void Post(Action a) { marshal.BeginInvoke(a); }
+
+        /// <summary>Waits until cond holds on the UI thread.</summary>
+        public static bool Wait(Func<bool> cond, int ms = 10000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                if (Call(cond)) return true;
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        /// <summary>Waits for a message box, closes it with result and returns its text.</summary>
+        public static string CloseMessageBox(DialogResult result = DialogResult.OK, int ms = 10000)
+        {
+            Form box = null;
+            Wait(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, ms);
+            if (box == null) return null;
+            return Call(() =>
+            {
+                var field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                string text = (string)field.GetValue(box);
+                box.DialogResult = result;
+                box.Close();
+                return text;
+            });
+        }
+    }
+}
