@@ -1,7 +1,7 @@
 using CashLibrary.model;
 using CashLibrary.Util;
 using CashLibrary.util;
-using pellaDor.logic;
+using lanneTra.logic;
 using pellaDor.Properties;
 using pellaDor.util;
 using Newtonsoft.Json;
@@ -25,7 +25,7 @@ namespace pellaDor.form
     public partial class LockForm : Form
     {
 
-        private RabbitmqClient clientSocket;
+        private RabbitMqClient clientSocket;
         private MachineUtil machineUtil = new MachineUtil();
 
 
@@ -35,7 +35,7 @@ namespace pellaDor.form
 
         private object loginObj = new object();
 
-        public LockForm(RabbitmqClient socket)
+        public LockForm(RabbitMqClient socket)
         {
             InitializeComponent();
             SelectButton(btn_tab_scan);
@@ -46,11 +46,11 @@ namespace pellaDor.form
             clientSocket = socket;
             if (clientSocket.handle==null)
             {
-                clientSocket.handle = new RabbitmqClient.notifyHandle(notifyHandler);
+                clientSocket.handle = new RabbitMqClient.notifyHandle(notifyHandler);
             }
             else
             {
-                clientSocket.handle += new RabbitmqClient.notifyHandle(notifyHandler);
+                clientSocket.handle += new RabbitMqClient.notifyHandle(notifyHandler);
             }
             this.WindowState = FormWindowState.Maximized;
             LogUtil.WriteLog("lockform construct");
@@ -164,7 +164,7 @@ namespace pellaDor.form
                 "pcname=" + machineUtil.getMachineName() + "&" +
                 "t=" + time + "&" +
                 "key=" + secretKey;
-                pictureBox_qrcode.Image = writer.Write(qrcUrl);
+                pictureBox_qrcode.Image = new Bitmap(writer.Write(qrcUrl)); // 32bpp: Mono does not paint the 24bpp bitmap ZXing makes
             }
             catch (Exception e)
             {
