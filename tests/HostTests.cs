@@ -156,7 +156,7 @@ namespace Tests
                 Ui.Do(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(f.Controls.Find(b.Split(' ')[0], true)[0], new object[] { EventArgs.Empty }));
                 Assert.Equal(0, Registry.CurrentUser.OpenSubKey(policy).GetValue("DisableTaskMgr"));
-                Assert.True(SpinWait.SpinUntil(() => File.ReadAllText(Programs).Contains("shutdown.exe " + b.Substring(b.IndexOf(' ') + 1)), 5000));
+                Assert.True(SpinWait.SpinUntil(() => File.Exists(Programs) && File.ReadAllText(Programs).Contains("shutdown.exe " + b.Substring(b.IndexOf(' ') + 1)), 5000));
             }
             Ui.Do(() =>
             {
