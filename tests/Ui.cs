@@ -25,6 +25,8 @@ namespace Tests
             Control c = null;
             var thread = new Thread(() =>
             {
+                // an exception left on the UI thread is written out, not shown in a dialog that blocks the tests
+                Application.ThreadException += (s, e) => Console.Error.WriteLine("UI thread: " + e.Exception);
                 c = new Control();
                 c.CreateControl();
                 IntPtr h = c.Handle;
@@ -38,9 +40,17 @@ namespace Tests
             marshal = c;
         }
 
-        public static T Call<T>(Func<T> f) { return (T)marshal.Invoke(f); }
+        /// <summary>Runs f on the UI thread; a UI thread that stays blocked (say by a dialog) fails the test.</summary>
+        public static T Call<T>(Func<T> f)
+        {
+            IAsyncResult r = marshal.BeginInvoke(f);
+            if (!r.AsyncWaitHandle.WaitOne(60000))
+                throw new TimeoutException("UI thread blocked; open forms: "
+                    + string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + " " + x.Text)));
+            return (T)marshal.EndInvoke(r);
+        }
 
-        public static void Do(Action a) { marshal.Invoke(a); }
+        public static void Do(Action a) { Call(() => { a(); return 0; }); }
 
         /// <summary>Runs a without waiting, for actions that open a modal dialog.</summary>
         public static void Post(Action a) { marshal.BeginInvoke(a); }
