@@ -43,6 +43,7 @@ namespace Tests
         /// <summary>Runs f on the UI thread; a UI thread that stays blocked (say by a dialog) fails the test.</summary>
         public static T Call<T>(Func<T> f)
         {
+            if (!marshal.InvokeRequired) return f();
             IAsyncResult r = marshal.BeginInvoke(f);
             if (!r.AsyncWaitHandle.WaitOne(60000))
                 throw new TimeoutException("UI thread blocked; open forms: "
