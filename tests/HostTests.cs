@@ -125,6 +125,19 @@ namespace Tests
         }
 
         [Fact]
+        public void C6_ShortcutOnTheDesktop()
+        {
+            string link = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "星辰收银端.url");
+            File.Delete(link);
+            var set = Ui.Call(() => { var s = new SetForm(); s.Show(); return s; });
+            Ui.Post(((Button)set.Controls.Find("btn_shortcut", true)[0]).PerformClick);
+            Assert.Equal("桌面快捷方式，创建成功！", Ui.CloseMessageBox());
+            Assert.Contains("URL=file:///", File.ReadAllText(link));
+            Ui.Do(set.Close);
+            File.Delete(link);
+        }
+
+        [Fact]
         public void C7ef_PrinterListAndReceipts()
         {
             Assert.Contains("\"receipt\"", Page("mainForm.getPrinterList()"));

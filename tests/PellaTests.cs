@@ -152,6 +152,7 @@ namespace Tests
 
             Ui.Do(() => { C(f, "tb_acc").Text = "boss"; C(f, "tb_pwd").Text = "x"; Click(f, "btn_query"); });
             Assert.Equal("INFO：账号或密码错误", Ui.CloseMessageBox());
+            Assert.True(Ui.Wait(() => C(f, "btn_query").Enabled && C(f, "tb_pwd").Text == ""));
             Ui.Do(() => { C(f, "tb_pwd").Text = "boss888"; Click(f, "btn_query"); });
             Assert.Equal("门店列表查询成功，请设置后保存。", Ui.CloseMessageBox());
             Assert.Equal(new[] { "星河网咖", "星河网咖二店", "星河网咖三店" },
@@ -162,6 +163,55 @@ namespace Tests
             Assert.Equal("保存成功！请重启客户机", Ui.CloseMessageBox());
             Assert.Equal("#clientconfig\n[client]\nuniacid=7\ngid=102\noffaction=1\nlive=10\n", File.ReadAllText(Ini).Replace("\r", ""));
             Ui.Do(f.Close);
+        }
+
+        [Fact]
+        public void P2_card_file_logs_in_with_its_account()
+        {
+            Checkout("101");
+            Form f = Start("gid=101\r\ncardid=100002\r\npw=654321\r\n");
+            Assert.True(Ui.Wait(() => !f.Visible));
+            Assert.Equal("100002", ((LockForm)f).netbarMember.account);
+            Checkout("101");
+        }
+
+        [Fact]
+        public void P6_P7_hover_switches_tabs_and_images_and_pc_info_is_painted_when_enabled()
+        {
+            Form f = Start("gid=103\r\ncomputerinfo=1\r\n");
+            WaitText(f, "errLbl", "★欢迎光临");
+            Action<string, string> mouse = (name, how) => Ui.Do(() => typeof(Control).GetMethod(how, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(C(f, name), new object[] { how == "OnMouseMove" ? new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0) : EventArgs.Empty }));
+            mouse("btn_tab_acc", "OnMouseMove");
+            Assert.Equal(1, Ui.Call(() => ((TabControl)C(f, "tabControl1")).SelectedIndex));
+            Assert.Equal(Color.Black, Ui.Call(() => C(f, "btn_tab_scan").ForeColor));
+            mouse("btn_tab_scan", "OnMouseMove");
+            Assert.Equal(0, Ui.Call(() => ((TabControl)C(f, "tabControl1")).SelectedIndex));
+            Assert.Equal(Color.White, Ui.Call(() => C(f, "btn_tab_scan").ForeColor));
+            Image before = Ui.Call(() => C(f, "btn_shutdown").BackgroundImage);
+            mouse("btn_shutdown", "OnMouseMove");
+            Image hover = Ui.Call(() => C(f, "btn_shutdown").BackgroundImage);
+            mouse("btn_shutdown", "OnMouseLeave");
+            Assert.NotSame(before, hover);
+            Assert.NotSame(hover, Ui.Call(() => C(f, "btn_shutdown").BackgroundImage));
+
+            // WMI is not there under Mono: the CPU line is set as fetchPcInfo would, then painted in red
+            typeof(LockForm).GetField("CPUName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, "CPU: Test 4 核");
+            Func<int> red = () => Ui.Call(() =>
+            {
+                Control panel = C(f, "mainLayoutPanel");
+                using (var bmp = new Bitmap(panel.Width, panel.Height))
+                {
+                    panel.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                    int n = 0;
+                    for (int x = 0; x < 300; x++) for (int y = 0; y < 40; y++) if (bmp.GetPixel(x, y).ToArgb() == Color.Red.ToArgb()) n++;
+                    return n;
+                }
+            });
+            Assert.True(red() > 0);
+            File.WriteAllText(Ini, "[client]\r\ngid=103\r\ncomputerinfo=0\r\n");
+            Assert.Equal(0, red());
+            Shut(f);
         }
     }
 }
