@@ -72,16 +72,13 @@ namespace Tests
         public static string CloseMessageBox(DialogResult result = DialogResult.OK, int ms = 10000)
         {
             Form box = null;
-            Wait(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, ms);
+            Wait(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated && f.DialogResult == DialogResult.None)) != null, ms);
             if (box == null) return null;
-            return Call(() =>
-            {
-                var field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                string text = (string)field.GetValue(box);
-                box.DialogResult = result;
-                box.Close();
-                return text;
-            });
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            // closed on the thread that shows it (a box shown off the UI thread must not be closed across threads)
+            IAsyncResult r = box.BeginInvoke(new Action(() => { box.DialogResult = result; box.Close(); }));
+            if (!r.AsyncWaitHandle.WaitOne(60000)) throw new TimeoutException("message box not closed: " + text);
+            return text;
         }
     }
 }
