@@ -5,7 +5,7 @@ speech service's text2audio (tsn.baidu.com:80); stubs/run maps both names to 127
 Accounts, outlets, members and lock-screen pictures come from server_data.json beside this file.
 A member signed in with surf/login is remembered (in memory) as on that PC of that outlet, which
 surf/queryByMachineName then reports until surf/logout (the cashier's checkout) ends it.
-text2audio speaks with espeak-ng; with TTS_LOG set, each request's text is appended to that file.
+text2audio speaks with espeak-ng.
 """
 import json, os, secrets, struct, subprocess, tempfile, threading, zlib
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -104,9 +104,6 @@ class Netbar(BaseHTTPRequestHandler):
         tex = q.get('tex', '')
         if '%' in tex:
             tex = unquote(tex)
-        if os.environ.get('TTS_LOG'):
-            with open(os.environ['TTS_LOG'], 'a', encoding='utf-8') as log:
-                log.write(tex + '\n')
         if not tex:
             return self.send({'err_no': 501, 'err_msg': 'tex missing'})
         num = lambda k, d: int(q[k]) if q.get(k, '').isdigit() else d

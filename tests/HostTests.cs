@@ -1,9 +1,7 @@
-extern alias pella;
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CashLibrary.util;
@@ -162,20 +160,18 @@ namespace Tests
         public void P5_RebootAndShutdownUnlockTaskManagerThenCallShutdown()
         {
             const string policy = @"Software\Microsoft\Windows\CurrentVersion\Policies\System";
-            var f = Ui.Call(() => { var l = new pella::pellaDor.form.LockForm(new pella::lanneTra.logic.RabbitMqClient("p5")); l.Show(); return l; });
-            foreach (var b in new[] { "btn_reboot -r -t 0", "btn_shutdown -s -t 0" })
+            Form f = PellaTests.Start("gid=103\r\n");
+            try
             {
-                Registry.CurrentUser.CreateSubKey(policy).SetValue("DisableTaskMgr", 1);
-                Ui.Do(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(f.Controls.Find(b.Split(' ')[0], true)[0], new object[] { EventArgs.Empty }));
-                Assert.Equal(0, Registry.CurrentUser.OpenSubKey(policy).GetValue("DisableTaskMgr"));
-                Assert.True(SpinWait.SpinUntil(() => File.Exists(Programs) && File.ReadAllText(Programs).Contains("shutdown.exe " + b.Substring(b.IndexOf(' ') + 1)), 5000));
+                foreach (var b in new[] { "btn_reboot -r -t 0", "btn_shutdown -s -t 0" })
+                {
+                    Registry.CurrentUser.CreateSubKey(policy).SetValue("DisableTaskMgr", 1);
+                    Ui.Do(() => PellaTests.Click(f, b.Split(' ')[0]));
+                    Assert.Equal(0, Registry.CurrentUser.OpenSubKey(policy).GetValue("DisableTaskMgr"));
+                    Assert.True(SpinWait.SpinUntil(() => File.Exists(Programs) && File.ReadAllText(Programs).Contains("shutdown.exe " + b.Substring(b.IndexOf(' ') + 1)), 5000));
+                }
             }
-            Ui.Do(() =>
-            {
-                typeof(pella::pellaDor.form.LockForm).GetField("DisableClosingWindows", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, false);
-                f.Close();
-            });
+            finally { PellaTests.Shut(f); File.Delete(PellaTests.Ini); }
         }
     }
 }

@@ -24,14 +24,13 @@ namespace Tests
     public class MqTests : IDisposable
     {
         static readonly Lazy<MainForm> main = new Lazy<MainForm>(() => Ui.Call(() => { var f = new MainForm(); f.Show(); return f; }));
-        static readonly string Ini = Path.Combine(Application.StartupPath, "pellaDor.ini");
-        static readonly string Pc = Environment.MachineName;
+        static readonly string Pc = PellaTests.Pc;
         readonly TextWriter stdout = Console.Out;
         readonly StringWriter page = new StringWriter();
 
         public MqTests() { Console.SetOut(TextWriter.Synchronized(page)); }
 
-        public void Dispose() { Console.SetOut(stdout); File.Delete(Ini); }
+        public void Dispose() { Console.SetOut(stdout); File.Delete(PellaTests.Ini); }
 
         string Output { get { lock (page) return page.ToString(); } }
 
@@ -64,27 +63,9 @@ namespace Tests
 
         static LockForm Lock(string gid)
         {
-            File.WriteAllText(Ini, "#clientconfig\r\n[client]\r\nuniacid=7\r\ngid=" + gid + "\r\n");
-            var f = Listening(gid + Pc, () => Ui.Call(() => { var l = (LockForm)pella::pellaDor.Program.startForm(); l.Show(); return l; }));
+            var f = (LockForm)Listening(gid + Pc, () => PellaTests.Start("gid=" + gid + "\r\n"));
             Ui.Wait(() => f.Controls.Find("errLbl", true)[0].Text == "★欢迎光临");
             return f;
-        }
-
-        /// <summary>Ends a lock screen still open (the user cannot close it), which stops its MQ client.</summary>
-        static void Shut(LockForm f)
-        {
-            Ui.Do(() =>
-            {
-                if (f.IsDisposed) return;
-                typeof(LockForm).GetField("DisableClosingWindows", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, false);
-                f.Close();
-            });
-        }
-
-        static void Checkout(string gid)
-        {
-            HttpUtil.HttpPost("http://www.netbar-shop.example:8080/netbar/surf/logout",
-                new Dictionary<string, string> { { "gid", gid }, { "machinename", Pc } }, 5);
         }
 
         [Fact]
@@ -137,13 +118,13 @@ namespace Tests
                 Assert.Equal(DialogResult.OK, Ui.Call(() => f.DialogResult));
                 Assert.Equal("300001", f.netbarMember.account);
             }
-            finally { Shut(f); }
+            finally { PellaTests.Shut(f); }
         }
 
         [Fact]
         public void P4_RefreshQrcode_makes_new_code_and_ScanNotify_logs_in()
         {
-            Checkout("102");
+            PellaTests.Checkout("102");
             LockForm f = Lock("102");
             try
             {
@@ -156,7 +137,7 @@ namespace Tests
                 Assert.Equal("200001", Ui.Call(() => account.Text));
                 Assert.Equal("200001", f.netbarMember.account);
             }
-            finally { Shut(f); Checkout("102"); }
+            finally { PellaTests.Shut(f); PellaTests.Checkout("102"); }
         }
     }
 }

@@ -23,12 +23,12 @@ namespace Tests
     /// </summary>
     public class PellaTests : IDisposable
     {
-        static readonly string Ini = Path.Combine(Application.StartupPath, "pellaDor.ini");
-        static readonly string Pc = Environment.MachineName;
+        internal static readonly string Ini = Path.Combine(Application.StartupPath, "pellaDor.ini");
+        internal static readonly string Pc = Environment.MachineName;
 
         public void Dispose() { File.Delete(Ini); }
 
-        static Form Start(string ini)
+        internal static Form Start(string ini)
         {
             if (ini == null) File.Delete(Ini); else File.WriteAllText(Ini, "#clientconfig\r\n[client]\r\nuniacid=7\r\n" + ini);
             return Ui.Call(() => { Form f = pella::pellaDor.Program.startForm(); f.Show(); return f; });
@@ -45,20 +45,20 @@ namespace Tests
         }
 
         /// <summary>A click as the user makes it (the lock screen's buttons are not selectable, so no PerformClick).</summary>
-        static void Click(Form f, string name)
+        internal static void Click(Form f, string name)
         {
             Control b = C(f, name);
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
         }
 
         /// <summary>Ends the lock screen as a login does (timers and MQ client stopped), once its auto login answered.</summary>
-        static void Shut(Form f)
+        internal static void Shut(Form f)
         {
-            Ui.Wait(() => C(f, "errLbl").Text != "系统正在初始化……");
-            Ui.Do(() => typeof(LockForm).GetMethod("EndService", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
+            Ui.Wait(() => f.IsDisposed || C(f, "errLbl").Text != "系统正在初始化……");
+            Ui.Do(() => { if (!f.IsDisposed) typeof(LockForm).GetMethod("EndService", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null); });
         }
 
-        static void Checkout(string gid)
+        internal static void Checkout(string gid)
         {
             HttpUtil.HttpPost("http://www.netbar-shop.example:8080/netbar/surf/logout",
                 new Dictionary<string, string> { { "gid", gid }, { "machinename", Pc } }, 5);
