@@ -24,15 +24,12 @@ namespace CashLibrary.net
     }
 
     /// <summary>
-    /// TCP 服务端：每个客户端一个后台线程，以 "ip:port" 区分（只支持明文，ssl 参数仅保存）
+    /// TCP 服务端：每个客户端一个后台线程，以 "ip:port" 区分（只支持明文，ssl 与证书参数不用）
     /// </summary>
     public class TcpServer
     {
         private readonly string listenerIp;
         private readonly int port;
-        private readonly bool ssl;
-        private readonly string pfxCertFilename;
-        private readonly string pfxPassword;
         private TcpListener listener;
         private readonly Dictionary<string, TcpClient> clients = new Dictionary<string, TcpClient>();
 
@@ -48,9 +45,6 @@ namespace CashLibrary.net
         {
             this.listenerIp = listenerIp;
             this.port = port;
-            this.ssl = ssl;
-            this.pfxCertFilename = pfxCertFilename;
-            this.pfxPassword = pfxPassword;
         }
 
         public void Start()

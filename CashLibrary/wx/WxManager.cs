@@ -39,7 +39,8 @@ namespace CashLibrary.wx
         {
             while (true)
             {
-                string host = RegeditUtil.readRegistry("wxadd") == "" ? "127.0.0.1" : RegeditUtil.readRegistry("wxadd");
+                string host = RegeditUtil.readRegistry("wxadd");
+                if (host == "") host = "127.0.0.1";
                 try
                 {
                     using (TcpClient c = new TcpClient())
