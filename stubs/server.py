@@ -68,7 +68,7 @@ class Netbar(BaseHTTPRequestHandler):
             if a is None or a['password'] != form.get('password'):
                 return self.send({'state': 1, 'des': '账号或密码错误'})
             return self.send({'state': 0, 'des': '成功', 'data': [
-                {'gid': g, 'uniacid': a['uniacid'], 'netbarname': OUTLETS[str(g)]['netbarname']} for g in a['outlets']]})
+                {'gid': g, 'uniacid': OUTLETS[str(g)].get('uniacid', a['uniacid']), 'netbarname': OUTLETS[str(g)]['netbarname']} for g in a['outlets']]})
         if path == '/netbar/tvBox/login':
             if not form.get('source'):
                 return self.send({'state': 1, 'des': '缺少source'})

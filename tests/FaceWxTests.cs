@@ -125,6 +125,25 @@ namespace Tests
         }
 
         [Fact]
+        public void FaceFramesOfTwoDevicesInPiecesStayApart()
+        {
+            using (var a = Device("hi", out string ipA))
+            using (var b = Device("hi", out string ipB))
+            {
+                byte[] fa = Frame(Company, 3, "甲"), fb = Frame(Company, 3, "乙");
+                Assert.Contains(JsonConvert.SerializeObject(ipA) + ",3,\"甲\")", Page(() =>
+                {
+                    Write(a, fa.Take(25).ToArray());
+                    Write(b, fb.Take(25).ToArray());
+                    Thread.Sleep(300);
+                    Write(a, fa.Skip(25).ToArray());
+                    Thread.Sleep(300);
+                    Write(b, fb.Skip(25).ToArray());
+                }, "FaceManager.handleNotify", ipB, 3, "乙"));
+            }
+        }
+
+        [Fact]
         public void TwoFaceFramesInOneWrite()
         {
             using (var c = Device("hi", out string ip))

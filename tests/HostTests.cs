@@ -117,8 +117,11 @@ namespace Tests
             long before = Sound();
             var set = Ui.Call(() => { var s = new SetForm(); s.Show(); return s; });
             var button = Ui.Call(() => (Button)set.Controls.Find("btn_audition", true)[0]);
+            bool offUiThread = false;
+            Ui.Do(() => button.EnabledChanged += (s, e) => offUiThread |= button.InvokeRequired);
             Ui.Do(button.PerformClick);
             Assert.True(SpinWait.SpinUntil(() => Sound() > before && Ui.Call(() => button.Enabled && button.Text == "试听"), 20000));
+            Assert.False(offUiThread);
             Ui.Do(set.Close);
         }
 

@@ -28,10 +28,10 @@ namespace Tests
 
         public void Dispose() { File.Delete(Ini); }
 
-        internal static Form Start(string ini)
+        internal static Form Start(string ini, Action<Form> beforeShow = null)
         {
             if (ini == null) File.Delete(Ini); else File.WriteAllText(Ini, "#clientconfig\r\n[client]\r\nuniacid=7\r\n" + ini);
-            return Ui.Call(() => { Form f = pella::pellaDor.Program.startForm(); f.Show(); return f; });
+            return Ui.Call(() => { Form f = pella::pellaDor.Program.startForm(); beforeShow?.Invoke(f); f.Show(); return f; });
         }
 
         static Control C(Form f, string name) { return f.Controls.Find(name, true)[0]; }
@@ -85,11 +85,17 @@ namespace Tests
         [Fact]
         public void P2_lock_screen_shows_countdown_picture_qr_code_and_server_answer()
         {
-            Form f = Start("gid=103\r\nlive=-1\r\n");
+            bool offUiThread = false;
+            Form f = Start("gid=103\r\nlive=-1\r\n", lf =>
+            {
+                Control panel = C(lf, "panel_lock_bg");
+                panel.BackgroundImageChanged += (s, e) => offUiThread |= panel.InvokeRequired;
+            });
             WaitText(f, "errLbl", "★欢迎光临");
             Assert.Equal("关机时间：未启用", Text(f, "label_shutdownTime"));
             // the outlet's picture of type 68669067 from the tvBox service (64 wide; the built-in one is 8)
             Assert.True(Ui.Wait(() => C(f, "panel_lock_bg").BackgroundImage.Width == 64));
+            Assert.False(offUiThread);
             var reader = new BarcodeReader { Options = { PureBarcode = true } };
             string url = Ui.Call(() => reader.Decode((Bitmap)((LockForm)f).pictureBox_qrcode.Image).Text);
             Match m = Regex.Match(url, @"^https://m\.netbar-shop\.example/mobile/shop\?uniacid=7&gid=103&qrCodeFlag=scanUnlock&pcname=(.+)&t=(\d+)&key=(\w+)$");
@@ -150,18 +156,22 @@ namespace Tests
             Assert.Equal("请获取门店信息后，在执行此操作！", Ui.CloseMessageBox());
             Assert.False(File.Exists(Ini));
 
-            Ui.Do(() => { C(f, "tb_acc").Text = "boss"; C(f, "tb_pwd").Text = "x"; Click(f, "btn_query"); });
+            Ui.Post(() => { C(f, "tb_acc").Text = "boss"; C(f, "tb_pwd").Text = "x"; Click(f, "btn_query"); });
             Assert.Equal("INFO：账号或密码错误", Ui.CloseMessageBox());
             Assert.True(Ui.Wait(() => C(f, "btn_query").Enabled && C(f, "tb_pwd").Text == ""));
-            Ui.Do(() => { C(f, "tb_pwd").Text = "boss888"; Click(f, "btn_query"); });
+            bool offUiThread = false;
+            Ui.Do(() => C(f, "btn_query").EnabledChanged += (s, e) => offUiThread |= C(f, "btn_query").InvokeRequired);
+            Ui.Post(() => { C(f, "tb_pwd").Text = "boss888"; Click(f, "btn_query"); });
             Assert.Equal("门店列表查询成功，请设置后保存。", Ui.CloseMessageBox());
+            Assert.True(Ui.Wait(() => C(f, "btn_query").Enabled));
+            Assert.False(offUiThread);
             Assert.Equal(new[] { "星河网咖", "星河网咖二店", "星河网咖三店" },
                 Ui.Call(() => ((ComboBox)C(f, "cb_netbarname")).Items.Cast<System.Collections.DictionaryEntry>().Select(e => (string)e.Key).ToArray()));
 
             Ui.Do(() => { ((ComboBox)C(f, "cb_netbarname")).SelectedIndex = 1; C(f, "tb_locktime").Text = "10"; });
             Ui.Post(() => Click(f, "btn_save"));
             Assert.Equal("保存成功！请重启客户机", Ui.CloseMessageBox());
-            Assert.Equal("#clientconfig\n[client]\nuniacid=7\ngid=102\noffaction=1\nlive=10\n", File.ReadAllText(Ini).Replace("\r", ""));
+            Assert.Equal("#clientconfig\n[client]\nuniacid=9\ngid=102\noffaction=1\nlive=10\n", File.ReadAllText(Ini).Replace("\r", ""));
             Ui.Do(f.Close);
         }
 

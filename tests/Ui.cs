@@ -18,9 +18,6 @@ namespace Tests
 
         static Ui()
         {
-            // Each lock screen keeps its picture's response open (one of the two connections a host gets);
-            // the program opens one lock screen, the tests many.
-            System.Net.ServicePointManager.DefaultConnectionLimit = 50;
             var ready = new ManualResetEvent(false);
             Control c = null;
             var thread = new Thread(() =>

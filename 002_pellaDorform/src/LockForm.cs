@@ -34,6 +34,7 @@ namespace pellaDor.form
         private int shutdownTime = 300;//5分钟关机
 
         private object loginObj = new object();
+        private Task login = Task.CompletedTask;
 
         public LockForm(RabbitMqClient socket)
         {
@@ -195,7 +196,7 @@ namespace pellaDor.form
                 else if (cmd == "ScanNotify")
                 {
                     NetbarMember netbarMember = JsonConvert.DeserializeObject<NetbarMember>(jsonObj.GetValue("data").ToString());
-                    LogUtil.WriteLog("account:" + netbarMember.account);
+                    LogUtil.WriteLog("account:" + netbarMember?.account);
                     if (netbarMember != null)
                     {
                         txt_account.Text = netbarMember.account;
@@ -293,7 +294,7 @@ namespace pellaDor.form
             }
         }
 
-        private async void UserLogin()
+        private async Task UserLogin()
         {
             if (txt_account.Text == "" || txt_account.Text == "身份证/卡号")
             {
@@ -464,7 +465,7 @@ namespace pellaDor.form
             {
                 lock (loginObj)
                 {
-                    UserLogin();
+                    if (login.IsCompleted) login = UserLogin();
                 }
             }
         }
@@ -472,7 +473,7 @@ namespace pellaDor.form
         {
             lock (loginObj)
             {
-                UserLogin();
+                if (login.IsCompleted) login = UserLogin();
             }
         }
 
@@ -518,6 +519,7 @@ namespace pellaDor.form
             y += (int)ss.Height + 5;
             //绘制 内存条数据
             g.DrawString(PhysicalMemory, font, Brushes.Red, new PointF(x, y));
+            font.Dispose();
         }
 
         /// <summary>
@@ -587,7 +589,13 @@ namespace pellaDor.form
                 {
                     try
                     {
-                        this.panel_lock_bg.BackgroundImage = Image.FromStream(WebRequest.Create(urlStr).GetResponse().GetResponseStream());
+                        // The picture is copied, so the response can be closed, and set on the UI thread.
+                        using (WebResponse response = WebRequest.Create(urlStr).GetResponse())
+                        using (Image image = Image.FromStream(response.GetResponseStream()))
+                        {
+                            Image picture = new Bitmap(image);
+                            ExcuteAction(() => this.panel_lock_bg.BackgroundImage = picture);
+                        }
                     }
                     catch (Exception)
                     {

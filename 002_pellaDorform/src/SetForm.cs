@@ -48,6 +48,7 @@ namespace pellaDor.form
         private SkinButton btn_register;
         private SkinButton btn_save;
         private IList<DictionaryEntry> nblist = new List<DictionaryEntry>();
+        private IList<int> uniacids = new List<int>();
         private IList<DictionaryEntry> shutdown = new List<DictionaryEntry>();
         public SetForm()
         {
@@ -83,7 +84,7 @@ namespace pellaDor.form
             this.cb_checkout.SelectedIndex = 1;
         }
 
-        private void btn_query_Click(object sender, EventArgs e)
+        private async void btn_query_Click(object sender, EventArgs e)
         {
             // Only the trimmed text is checked, but the request sends the text untrimmed.
             if ("".Equals(tb_acc.Text.Trim()) || "".Equals(tb_pwd.Text.Trim()))
@@ -97,66 +98,64 @@ namespace pellaDor.form
             }
             btn_query.Text = "查询中…";
             btn_query.Enabled = false;
-            Task.Run(() =>
+            try
             {
-                try
+                string url = UrlUtil.baseUrl + "userProvider/OAuth/userLogin";
+                IDictionary<string, string> p = new Dictionary<string, string>();
+                p.Add("source", "2");
+                p.Add("account", tb_acc.Text);
+                p.Add("password", tb_pwd.Text);
+                // Only the request runs on a worker thread; the controls are changed on the UI thread.
+                // A null or unparsable response throws here and is reported by the catch
+                // below.
+                ResNetbarList<string> rd = JsonConvert.DeserializeObject<ResNetbarList<string>>(await Task.Run(() => CashLibrary.util.HttpUtil.HttpPost(url, p, 10)));
+                // State 0 means success; any other state shows the server's des message.
+                if (rd.state == 0)
                 {
-                    string url = UrlUtil.baseUrl + "userProvider/OAuth/userLogin";
-                    IDictionary<string, string> p = new Dictionary<string, string>();
-                    p.Add("source", "2");
-                    p.Add("account", tb_acc.Text);
-                    p.Add("password", tb_pwd.Text);
-                    // A null or unparsable response throws here and is reported by the catch
-                    // below.
-                    ResNetbarList<string> rd = JsonConvert.DeserializeObject<ResNetbarList<string>>(CashLibrary.util.HttpUtil.HttpPost(url, p, 10));
-                    // State 0 means success; any other state shows the server's des message.
-                    if (rd.state == 0)
+                    List<data> data = rd.data;
+                    if (data != null && data.Count > 0)
                     {
-                        List<data> data = rd.data;
-                        if (data != null && data.Count > 0)
+                        nblist.Clear();
+                        uniacids.Clear();
+                        foreach (var item in data)
                         {
-                            nblist.Clear();
-                            foreach (var item in data)
-                            {
-                                nblist.Add(new DictionaryEntry(item.netbarname, item.gid));
-                                // Each item overwrites uniacid, so the value saved is the last
-                                // outlet's in the list, whichever outlet is picked.
-                                uniacid = item.uniacid;
-                            }
-                            // nblist is the same instance, cleared and refilled, so the DataSource
-                            // is set to null first; otherwise the combo would not re-read it.
-                            this.cb_netbarname.DataSource = null;
-                            this.cb_netbarname.DataSource = nblist;
-                            this.cb_netbarname.DisplayMember = "Key";
-                            this.cb_netbarname.ValueMember = "Value";
-                            this.cb_netbarname.SelectedIndex = 0;
-                            MessageBox.Show("门店列表查询成功，请设置后保存。", "提示",
-                                MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            nblist.Add(new DictionaryEntry(item.netbarname, item.gid));
+                            uniacids.Add(item.uniacid);
+                            uniacid = item.uniacid;
                         }
-                        else
-                        {
-                            MessageBox.Show("门店列表查询失败，请确认是否创建门店！", "提示",
-                                MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        }
-
+                        // nblist is the same instance, cleared and refilled, so the DataSource
+                        // is set to null first; otherwise the combo would not re-read it.
+                        this.cb_netbarname.DataSource = null;
+                        this.cb_netbarname.DataSource = nblist;
+                        this.cb_netbarname.DisplayMember = "Key";
+                        this.cb_netbarname.ValueMember = "Value";
+                        this.cb_netbarname.SelectedIndex = 0;
+                        MessageBox.Show("门店列表查询成功，请设置后保存。", "提示",
+                            MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     else
                     {
-                        MessageBox.Show("INFO：" + rd.des, "提示",
-                       MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("门店列表查询失败，请确认是否创建门店！", "提示",
+                            MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
+
                 }
-                catch (Exception ex)
+                else
                 {
-                    MessageBox.Show("INFO：" + ex.Message, "提示",
-                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("INFO：" + rd.des, "提示",
+                   MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                // This runs after every outcome, so the password is always cleared and the button
-                // re-enabled.
-                tb_pwd.Text = "";
-                btn_query.Text = "查询";
-                btn_query.Enabled = true;
-            });
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("INFO：" + ex.Message, "提示",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            // This runs after every outcome, so the password is always cleared and the button
+            // re-enabled.
+            tb_pwd.Text = "";
+            btn_query.Text = "查询";
+            btn_query.Enabled = true;
         }
 
         private void btn_save_Click(object sender, EventArgs e)
@@ -190,7 +189,8 @@ namespace pellaDor.form
 
             sw.WriteLine("#clientconfig");
             sw.WriteLine("[client]");
-            sw.WriteLine("uniacid=" + uniacid);
+            // Each outlet keeps its own uniacid, so the picked outlet's is written.
+            sw.WriteLine("uniacid=" + uniacids[this.cb_netbarname.SelectedIndex]);
             sw.WriteLine("gid=" + this.cb_netbarname.SelectedValue.ToString());
             sw.WriteLine("offaction=" + this.cb_checkout.SelectedValue.ToString());
             // The lock delay is written exactly as typed; the default is "5".

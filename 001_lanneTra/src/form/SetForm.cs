@@ -73,6 +73,7 @@ namespace lanneTra.form
         private void btn_save_Click(object sender, EventArgs e)
         {
             IPAddress address;
+            ushort port;
             // The address is checked before anything is written, so a bad address saves nothing. A
             // bad port stops the save after the address has already been written.
             if ( IPAddress.TryParse(tb_wxAdd_info.Text, out address))
@@ -83,7 +84,7 @@ namespace lanneTra.form
             {
                 MessageBox.Show("万象地址输入错误", "提示"); return;
             }
-            if ( IsNumeric(tb_FacePort.Text))
+            if ( IsNumeric(tb_FacePort.Text) && ushort.TryParse(tb_FacePort.Text, out port) && port > 0)
             {
                 RegeditUtil.writeRegistry("FacePort", tb_FacePort.Text);
             }
@@ -219,9 +220,7 @@ namespace lanneTra.form
         /// <param name="e"></param>
         private void btn_audition_Click(object sender, EventArgs e)
         {
-            // This switch is static and turns off cross-thread checks for every control in the
-            // process, not just this form. It lets tick update the button from the worker thread.
-            Control.CheckForIllegalCrossThreadCalls = false;      //设置可跨线程操作控件
+            if (thrd != null && thrd.IsAlive) return;
             thrd = new Thread(new ThreadStart(tick));
             // As a background thread, a running preview does not keep the process alive.
             thrd.IsBackground = true;
@@ -230,17 +229,29 @@ namespace lanneTra.form
         private Thread thrd;
         private void tick()
         {
-
-            btn_audition.Text = "播放中…";
-            // The button stays disabled during playback, so a second preview cannot start until
-            // this one returns.
-            btn_audition.Enabled = false;
+            string text = "";
+            int spd = 0, vol = 0, per = 0;
+            // The controls are read and changed on the UI thread; only playback runs here.
+            this.Invoke(new Action(() =>
+            {
+                btn_audition.Text = "播放中…";
+                // The button stays disabled during playback, so a second preview cannot start until
+                // this one returns.
+                btn_audition.Enabled = false;
+                // The sample text follows the saved prefix, so the preview matches a real
+                // announcement.
+                text = tb_prefix.Text + "012号机，已下机，请及时清理桌面，保持卫生。";
+                spd = trb_spd.Value;
+                vol = trb_vol.Value;
+                per = trb_per.Value;
+            }));
             // Voice position 2 is passed to play as 0; every other position is passed unchanged.
-            // The sample text follows the saved prefix, so the preview matches a real
-            // announcement.
-            BaiduPlayerUtil.play(tb_prefix.Text + "012号机，已下机，请及时清理桌面，保持卫生。", 1, trb_spd.Value, trb_vol.Value, trb_per.Value == 2 ? 0 : trb_per.Value);
-            btn_audition.Enabled = true;
-            btn_audition.Text = "试听";
+            BaiduPlayerUtil.play(text, 1, spd, vol, per == 2 ? 0 : per);
+            this.Invoke(new Action(() =>
+            {
+                btn_audition.Enabled = true;
+                btn_audition.Text = "试听";
+            }));
         }
         /// <summary>
         /// 窗口关闭时切断播报线程

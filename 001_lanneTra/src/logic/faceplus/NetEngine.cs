@@ -22,7 +22,7 @@ namespace lanneTra.logic.faceplus
         public static volatile uint id;      //消息id号，递增。
         public HandleNotify handleNotify { get; set; }  //处理外部消息的回调函数
         private List<PartyConfig> partyList = new List<PartyConfig>();   //账号表   
-        private List<byte> dataList = new List<byte>();     //数据暂存表
+        private Dictionary<String, List<byte>> dataMap = new Dictionary<String, List<byte>>();     //数据暂存表，每个连接一份
         private HashSet<String> channelList = new HashSet<string>();  //连接表
         
         public NetEngine()
@@ -73,6 +73,7 @@ namespace lanneTra.logic.faceplus
         private void channelDisconnected(object sender, ClientDisconnectedEventArgs args)
         {
             channelList.Remove(args.IpPort);
+            lock (dataMap) dataMap.Remove(args.IpPort);
 
             foreach (PartyConfig party in partyList)
             {
@@ -196,6 +197,12 @@ namespace lanneTra.logic.faceplus
         //从钱柜那边收到数据
         private void channelDataReceived(object sender, DataReceivedFromClientEventArgs args)
         {
+            List<byte> dataList;
+            lock (dataMap)
+            {
+                if (!dataMap.TryGetValue(args.IpPort, out dataList))
+                    dataMap.Add(args.IpPort, dataList = new List<byte>());
+            }
             lock (dataList)
             {
                 dataList.AddRange(args.Data);
