@@ -138,10 +138,7 @@ namespace lanneTra.form
             if (InvokeRequired)
             {
                 //切换UI线程引发Action
-                this.UIThreadInvoke(() =>
-                {
-                    action();
-                });
+                this.UIThreadInvoke(action);
                 return;
             }
             action();
@@ -214,11 +211,9 @@ namespace lanneTra.form
                     // still reaches the base class.
                     if (this.islogin)
                     {
-                        var cd = new COPYDATASTRUCT();
-                        Type t = cd.GetType();
                         // The COPYDATASTRUCT data belongs to the sender and is only valid while
                         // this message is being handled. It must be copied here, never kept.
-                        cd = (COPYDATASTRUCT)m.GetLParam(t);
+                        var cd = (COPYDATASTRUCT)m.GetLParam(typeof(COPYDATASTRUCT));
 
                         inputCard(cd.lpData);
                     }

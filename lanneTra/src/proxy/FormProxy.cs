@@ -79,7 +79,7 @@ namespace lanneTra.proxy
 
         public WxMsg popMsg()
         {
-            WxMsg msg = new WxMsg();
+            WxMsg msg;
             if (mainForm.currendQueue.TryDequeue(out msg))
                 return msg;
             else
@@ -334,9 +334,7 @@ namespace lanneTra.proxy
             string[] strArr = Regex.Split(macInput, "[/\\s:-]");
             for (int i = 0; i < 6; i++)
             {
-                int int8 = Convert.ToByte(strArr[i], 16);
-                byte int7 = (byte)int8;
-                macBuffer[i] = int7;
+                macBuffer[i] = Convert.ToByte(strArr[i], 16);
             }
             return macBuffer;
         }

@@ -218,7 +218,7 @@ namespace pellaDor.form
         {
             if (this.InvokeRequired)
             {
-                ControlUtil.UIThreadInvoke(this, () => { action.Invoke(); });
+                ControlUtil.UIThreadInvoke(this, action);
             }
             else
             {
@@ -235,14 +235,14 @@ namespace pellaDor.form
                 dict["machinename"] = machineUtil.getMachineName();
                 try
                 {
-                    dict["board"] = new MachineUtil().getBoard();
-                    dict["cpu"] = new MachineUtil().getCpu();
-                    dict["memory"] = new MachineUtil().getMemory();
-                    dict["video"] = new MachineUtil().getVideo();
-                    dict["disk"] = new MachineUtil().GetDisk();
-                    dict["ip"] = new MachineUtil().getIP();
-                    dict["mac"] = new MachineUtil().getMac();
-                    dict["speed"] = new MachineUtil().getSpeed();
+                    dict["board"] = machineUtil.getBoard();
+                    dict["cpu"] = machineUtil.getCpu();
+                    dict["memory"] = machineUtil.getMemory();
+                    dict["video"] = machineUtil.getVideo();
+                    dict["disk"] = machineUtil.GetDisk();
+                    dict["ip"] = machineUtil.getIP();
+                    dict["mac"] = machineUtil.getMac();
+                    dict["speed"] = machineUtil.getSpeed();
                 }
                 catch (Exception e)
                 {

@@ -218,8 +218,7 @@ namespace lanneTra.logic.faceplus
                     }
                     if (dataList.Count < 20L + dataSize)
                         break;
-                    List<byte> list = new List<byte>();
-                    list = dataList.GetRange(0, 20 + (int)dataSize);
+                    List<byte> list = dataList.GetRange(0, 20 + (int)dataSize);
                     dataList.RemoveRange(0, list.Count);
                     processNotify(args.IpPort, list.ToArray());
                 }
