@@ -30,7 +30,7 @@ namespace lanneTra.logic
             {
                 try
                 {
-                    tick2();
+                    consume();
                 }
                 catch (Exception e)
                 {
@@ -41,7 +41,7 @@ namespace lanneTra.logic
            
         }
 
-        public void tick2()
+        public void consume()
         {
             ConnectionFactory connectionFactory = new ConnectionFactory();
             connectionFactory.HostName = "www.cashier-mq.example";

@@ -303,7 +303,7 @@ namespace lanneTra.proxy
 
         public void sendFaceMsgByIpport(string ipport, int msgType, string data)
         {
-            netEngine.sendMsgByPart(ipport, msgType, data);
+            netEngine.sendMsgByPort(ipport, msgType, data);
         }
 
         public void sendFacePlainTextByIppot(string ipport, int msgType, string data)

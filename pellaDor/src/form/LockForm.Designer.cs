@@ -346,7 +346,7 @@ namespace pellaDor.form
             this.btn_reboot.Tag = "btn_reboot";
             this.btn_reboot.Text = "重 启";
             this.btn_reboot.UseVisualStyleBackColor = false;
-            this.btn_reboot.Click += new System.EventHandler(this.button1_Click);
+            this.btn_reboot.Click += new System.EventHandler(this.btn_reboot_Click);
             this.btn_reboot.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
             this.btn_reboot.MouseMove += new System.Windows.Forms.MouseEventHandler(this.btn_MouseMove);
             // 
@@ -369,7 +369,7 @@ namespace pellaDor.form
             this.btn_shutdown.Tag = "btn_shutdown";
             this.btn_shutdown.Text = "关 机";
             this.btn_shutdown.UseVisualStyleBackColor = false;
-            this.btn_shutdown.Click += new System.EventHandler(this.button2_Click);
+            this.btn_shutdown.Click += new System.EventHandler(this.btn_shutdown_Click);
             this.btn_shutdown.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
             this.btn_shutdown.MouseMove += new System.Windows.Forms.MouseEventHandler(this.btn_MouseMove);
             // 

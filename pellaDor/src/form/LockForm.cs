@@ -25,18 +25,18 @@ namespace pellaDor.form
     public partial class LockForm : Form
     {
 
-        private RabbitMqClient clientSocket;
+        private RabbitMqClient rabbitMqClient;
         private MachineUtil machineUtil = new MachineUtil();
 
 
         private System.Windows.Forms.Timer timer = null;
-        private System.Windows.Forms.Timer timer2 = null;
+        private System.Windows.Forms.Timer qrcodeTimer = null;
         private int shutdownTime = 300;//5分钟关机
 
         private object loginObj = new object();
         private Task login = Task.CompletedTask;
 
-        public LockForm(RabbitMqClient socket)
+        public LockForm(RabbitMqClient rabbitMqClient)
         {
             InitializeComponent();
             SelectButton(btn_tab_scan);
@@ -44,14 +44,14 @@ namespace pellaDor.form
             SelectButton( btn_tab_acc_login);
             SelectButton( btn_reboot);
             SelectButton( btn_shutdown);
-            clientSocket = socket;
-            if (clientSocket.handle==null)
+            this.rabbitMqClient = rabbitMqClient;
+            if (rabbitMqClient.handle==null)
             {
-                clientSocket.handle = new RabbitMqClient.notifyHandle(notifyHandler);
+                rabbitMqClient.handle = new RabbitMqClient.notifyHandle(notifyHandler);
             }
             else
             {
-                clientSocket.handle += new RabbitMqClient.notifyHandle(notifyHandler);
+                rabbitMqClient.handle += new RabbitMqClient.notifyHandle(notifyHandler);
             }
             this.WindowState = FormWindowState.Maximized;
             LogUtil.WriteLog("lockform construct");
@@ -76,7 +76,7 @@ namespace pellaDor.form
 
         public NetbarMember netbarMember { get; set; }
 
-        #region night_load
+        #region form_load
         private void LockForm_Load(object sender, EventArgs e)
         {
             LogUtil.WriteLog("lockform load");
@@ -103,10 +103,10 @@ namespace pellaDor.form
                 label_shutdownTime.Text = "关机时间：未启用";
             }
 
-            timer2 = new System.Windows.Forms.Timer();
-            timer2.Interval = 60000;
-            timer2.Tick += new EventHandler(timer2Task);//到达时间的时候执行事件；
-            timer2.Enabled = true;//是否执行Tick事件；
+            qrcodeTimer = new System.Windows.Forms.Timer();
+            qrcodeTimer.Interval = 60000;
+            qrcodeTimer.Tick += new EventHandler(qrcodeTimerTask);//到达时间的时候执行事件；
+            qrcodeTimer.Enabled = true;//是否执行Tick事件；
 
 
             generateQrcode();
@@ -132,7 +132,7 @@ namespace pellaDor.form
                 this.TopMost = true;
             }
         }
-        private void timer2Task(object source, EventArgs e)
+        private void qrcodeTimerTask(object source, EventArgs e)
         {
             generateQrcode();
         }
@@ -348,11 +348,11 @@ namespace pellaDor.form
                 timer.Stop();
                 timer = null;
             }
-            if (timer2 != null)
+            if (qrcodeTimer != null)
             {
-                timer2.Enabled = false;
-                timer2.Stop();
-                timer2 = null;
+                qrcodeTimer.Enabled = false;
+                qrcodeTimer.Stop();
+                qrcodeTimer = null;
             }
 
 
@@ -477,7 +477,7 @@ namespace pellaDor.form
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_reboot_Click(object sender, EventArgs e)
         {
             var hook = new Hook();
             hook.hookClear();
@@ -485,7 +485,7 @@ namespace pellaDor.form
             machineUtil.DoExitWindows(MachineUtil.ExitWindows.Reboot);
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btn_shutdown_Click(object sender, EventArgs e)
         {
             var hook = new Hook();
             hook.hookClear();

@@ -143,7 +143,7 @@ namespace lanneTra.logic.faceplus
             send(ipPort, list.ToArray());
         }
         //发送信息给微信，对content加密，对于指定的channel发送
-        public void sendMsgByPart(String ipPort, int msgType, String content)
+        public void sendMsgByPort(String ipPort, int msgType, String content)
         {
             PartyConfig partyObj = findByIpPort(ipPort);
             if (partyObj == null)
