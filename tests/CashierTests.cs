@@ -63,7 +63,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C1_StartOpensCashierPageWithMacAndRegistersProxy()
+        public void StartOpensCashierPageWithMacAndRegistersProxy()
         {
             string url = web.Address;
             Assert.Equal("https://www.cashier-host.example/web/cashier.php?c=cash&do=cashier&f=index&host=www.cashier-host.example&mac=0A-1B-2C-3D-4E-5F", url);
@@ -73,7 +73,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C2_CloseCancelledKeepsRunningAndMaximizeButton()
+        public void CloseCancelledKeepsRunningAndMaximizeButton()
         {
             Ui.Post(() => form.Close());
             Assert.Equal("你确认要退出收银端吗？", Ui.CloseMessageBox(DialogResult.Cancel));
@@ -87,7 +87,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C3_ScannerSpeedCodeReachesPageSlowTypingDoesNot()
+        public void ScannerSpeedCodeReachesPageSlowTypingDoesNot()
         {
             Ui.Do(() => { foreach (char c in "6901234567892\r") Message("PostMessage", form, 0x102, c, 0); });
             Assert.True(SpinWait.SpinUntil(() => Output.Contains("script: app.queryProductByCode(\"6901234567892\");"), 5000));
@@ -100,7 +100,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C5_CopyDataCardDroppedBeforeStartHandleNotifySentAfterAndDevTools()
+        public void CopyDataCardDroppedBeforeStartHandleNotifySentAfterAndDevTools()
         {
             var data = new COPYDATASTRUCT { lpData = "320102199001011234" };
             IntPtr p = Marshal.AllocHGlobal(Marshal.SizeOf(data));
@@ -125,7 +125,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C6_SettingsSaveChecksAddressAndPortThenWritesAll()
+        public void SettingsSaveChecksAddressAndPortThenWritesAll()
         {
             const string keys = "wxadd,FacePort,card,prefix,spd,vol,per,voice,loop,silence,speed";
             foreach (string k in keys.Split(',')) RegeditUtil.writeRegistry(k, "");
@@ -165,7 +165,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C7_PageBridgeRegistryQueueBindingsAndWakeup()
+        public void PageBridgeRegistryQueueBindingsAndWakeup()
         {
             Assert.Equal("result: null", Page("mainForm.setKeyValue(\"gid\", \"42\")"));
             Assert.Equal("result: \"42\"", Page("mainForm.getValue(\"gid\")"));

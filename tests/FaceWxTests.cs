@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// C7k face devices and C7i the 万象 interface, through the FormProxy that MainForm makes;
+    /// The face devices and the 万象 interface, through the FormProxy that MainForm makes;
     /// the test plays the peer on 127.0.0.1 with its own frames.
     /// </summary>
     public class FaceWxTests
@@ -110,7 +110,7 @@ namespace Tests
             return t.Result;
         }
 
-        // C7k
+        // Face devices
         [Fact]
         public void FaceFrameReachesPage() { using (Device("人脸 {\"uid\":\"a1\"}", out _)) { } }
 
@@ -191,7 +191,7 @@ namespace Tests
             }
         }
 
-        // C7i
+        // The 万象 interface
         [Fact]
         public void WxFrameReachesPage() => Page(() => Write(wx, Frame(Company, 0x301, "万象通知 {\"a\":1}")), "WxManager.handleNotify", 0x301, "万象通知 {\"a\":1}");
 

@@ -71,7 +71,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C4_CardOnReaderReachesPageWithEmptyPhotoNoCardNothing()
+        public void CardOnReaderReachesPageWithEmptyPhotoNoCardNothing()
         {
             File.WriteAllLines(Card, new[] { "张三", "1", "01", "19900101", "江苏省南京市玄武区中山路1号", "320102199001011234",
                 "南京市公安局玄武分局", "20200101", "20300101" });
@@ -90,7 +90,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C7d_PlaySpeaksLoopTimesForTasksAndSkipsSpeedTextsUnlessEnabled()
+        public void PlaySpeaksLoopTimesForTasksAndSkipsSpeedTextsUnlessEnabled()
         {
             const string keys = "voice,silence,prefix,loop,speed,spd,vol,per";
             Func<string, long> play = text => { long b = Sound(); Page("mainForm.play(\"" + text + "\")"); return Sound() - b; };
@@ -112,7 +112,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C6_AuditionSpeaksTheSample()
+        public void AuditionSpeaksTheSample()
         {
             long before = Sound();
             var set = Ui.Call(() => { var s = new SetForm(); s.Show(); return s; });
@@ -126,7 +126,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C6_ShortcutOnTheDesktop()
+        public void ShortcutOnTheDesktop()
         {
             string link = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "星辰收银端.url");
             File.Delete(link);
@@ -139,7 +139,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C7ef_PrinterListAndReceipts()
+        public void PrinterListAndReceipts()
         {
             Assert.Contains("\"receipt\"", Page("mainForm.getPrinterList()"));
             string order = Printed(() => Assert.Equal("result: null", Page("mainForm.printOrder(\"{\\\"printer\\\":\\\"receipt\\\",\\\"orderid\\\":2026121301,"
@@ -153,14 +153,14 @@ namespace Tests
         }
 
         [Fact]
-        public void C7g_OpenUrlReachesExplorer()
+        public void OpenUrlReachesExplorer()
         {
             Page("mainForm.openUrl(\"http://www.cashier-host.example/help\")");
             Assert.True(SpinWait.SpinUntil(() => File.Exists(Programs) && File.ReadAllText(Programs).Contains("explorer.exe http://www.cashier-host.example/help"), 5000));
         }
 
         [Fact]
-        public void P5_RebootAndShutdownUnlockTaskManagerThenCallShutdown()
+        public void RebootAndShutdownUnlockTaskManagerThenCallShutdown()
         {
             const string policy = @"Software\Microsoft\Windows\CurrentVersion\Policies\System";
             Form f = PellaTests.Start("gid=103\r\n");

@@ -18,8 +18,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The message queue on the RabbitMQ server that stubs/run starts: the cashier's notifications (C7c) and voice
-    /// queue (C7d) through MainForm and its FormProxy, and the lock screen's commands (P1, P4) from Program.startForm.
+    /// The message queue on the RabbitMQ server that stubs/run starts: the cashier's notifications and voice
+    /// queue through MainForm and its FormProxy, and the lock screen's commands from Program.startForm.
     /// </summary>
     public class MqTests : IDisposable
     {
@@ -69,7 +69,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C7c_startHandleNotify_passes_cashier_queue_messages_to_page()
+        public void startHandleNotify_passes_cashier_queue_messages_to_page()
         {
             try
             {
@@ -81,7 +81,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C7d_play_sends_text_to_gid_voice_queue_only_when_voice_is_on()
+        public void play_sends_text_to_gid_voice_queue_only_when_voice_is_on()
         {
             string[] keys = { "voice", "silence", "gid" };
             string[] old = keys.Select(RegeditUtil.readRegistry).ToArray();
@@ -108,7 +108,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P4_AutoLock_on_gid_machine_queue_closes_lock_screen_with_member()
+        public void AutoLock_on_gid_machine_queue_closes_lock_screen_with_member()
         {
             LockForm f = Lock("103");
             try
@@ -122,7 +122,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P4_RefreshQrcode_makes_new_code_and_ScanNotify_logs_in()
+        public void RefreshQrcode_makes_new_code_and_ScanNotify_logs_in()
         {
             PellaTests.Checkout("102");
             LockForm f = Lock("102");

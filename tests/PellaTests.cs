@@ -70,7 +70,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P1_start_opens_settings_without_gid_else_an_unclosable_top_most_lock()
+        public void start_opens_settings_without_gid_else_an_unclosable_top_most_lock()
         {
             Form set = Start(null);
             Assert.IsType<SetForm>(set);
@@ -83,7 +83,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P2_lock_screen_shows_countdown_picture_qr_code_and_server_answer()
+        public void lock_screen_shows_countdown_picture_qr_code_and_server_answer()
         {
             bool offUiThread = false;
             Form f = Start("gid=103\r\nlive=-1\r\n", lf =>
@@ -117,7 +117,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P3_account_login_checks_fields_and_password_then_next_start_logs_in_by_machine_name()
+        public void account_login_checks_fields_and_password_then_next_start_logs_in_by_machine_name()
         {
             Checkout("101");
             Form f = Start("gid=101\r\n");
@@ -139,7 +139,7 @@ namespace Tests
             Assert.True(Ui.Wait(() => !f.Visible));
             Assert.Equal("100001", ((LockForm)f).netbarMember.account);
 
-            // P2: the member is on this PC now, so the lock screen opens itself
+            // the member is on this PC now, so the lock screen opens itself
             f = Start("gid=101\r\n");
             Assert.True(Ui.Wait(() => !f.Visible));
             Assert.Equal("100001", ((LockForm)f).netbarMember.account);
@@ -147,7 +147,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P8_settings_query_lists_outlets_and_save_writes_ini()
+        public void settings_query_lists_outlets_and_save_writes_ini()
         {
             Form f = Start(null);
             Ui.Post(() => Click(f, "btn_query"));
@@ -176,7 +176,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P2_card_file_logs_in_with_its_account()
+        public void card_file_logs_in_with_its_account()
         {
             Checkout("101");
             Form f = Start("gid=101\r\ncardid=100002\r\npw=654321\r\n");
@@ -186,7 +186,7 @@ namespace Tests
         }
 
         [Fact]
-        public void P6_P7_hover_switches_tabs_and_images_and_pc_info_is_painted_when_enabled()
+        public void hover_switches_tabs_and_images_and_pc_info_is_painted_when_enabled()
         {
             Form f = Start("gid=103\r\ncomputerinfo=1\r\n");
             WaitText(f, "errLbl", "★欢迎光临");
